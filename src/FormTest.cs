@@ -1103,10 +1103,10 @@ namespace dotnetChartingSamples
 
 			System.Collections.Specialized.StringCollection asamblyRef =
 				parametros.ReferencedAssemblies;
-			asamblyRef.Add("system.dll");
-			asamblyRef.Add("system.drawing.dll");
-			asamblyRef.Add("system.Data.dll");
-			asamblyRef.Add("system.XML.dll");
+			asamblyRef.Add("System.dll");
+			asamblyRef.Add("System.Drawing.dll");
+			asamblyRef.Add("System.Data.dll");
+			asamblyRef.Add("System.Xml.dll");
 			asamblyRef.Add("dotnetCHARTING.WinForms.dll");
 			asamblyRef.Add("System.Windows.Forms.dll");
 

@@ -300,10 +300,10 @@ namespace dotnetChartingSamples
 
 			compilePar.GenerateExecutable = false;
 			compilePar.GenerateInMemory = true;
-			compilePar.ReferencedAssemblies.Add("system.dll");
-			compilePar.ReferencedAssemblies.Add("system.drawing.dll");
-			compilePar.ReferencedAssemblies.Add("system.Data.dll");
-			compilePar.ReferencedAssemblies.Add("system.XML.dll");
+			compilePar.ReferencedAssemblies.Add("System.dll");
+			compilePar.ReferencedAssemblies.Add("System.Drawing.dll");
+			compilePar.ReferencedAssemblies.Add("System.Data.dll");
+			compilePar.ReferencedAssemblies.Add("System.Xml.dll");
 			compilePar.ReferencedAssemblies.Add("dotnetCHARTING.WinForms.dll");
 			compilePar.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 
