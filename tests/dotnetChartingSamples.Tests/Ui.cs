@@ -45,13 +45,7 @@ static class Ui
 
 	public static T Get<T>(object target, string name)
 	{
-		for (Type type = target.GetType(); type != null; type = type.BaseType)
-		{
-			FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-			if (field != null)
-				return (T)field.GetValue(target);
-		}
-		throw new MissingFieldException(name);
+		return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
 	}
 
 	public static void Call(object target, string name, params object[] args)
