@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -23,8 +22,7 @@ namespace dotnetChartingSamples
 			string text = Text.Substring(charFrom, charTo - charFrom);
 			int charsFitted;
 			int linesFilled;
-			SizeF area = new SizeF(e.MarginBounds.Width, e.MarginBounds.Height);
-			e.Graphics.MeasureString(text, Font, area, StringFormat.GenericTypographic, out charsFitted, out linesFilled);
+			e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out charsFitted, out linesFilled);
 			e.Graphics.DrawString(text.Substring(0, charsFitted), Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
 			return charFrom + charsFitted;
 		}

@@ -1,6 +1,5 @@
 // Stand-in for the chart control, which is not to be had: a plain bar chart drawn from a title and
 // a list of values, with its state saved and loaded as XML.
-using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
