@@ -19,12 +19,32 @@ namespace dotnetChartingSamples
 		/// </summary>
 		public int Print(int charFrom, int charTo, PrintPageEventArgs e)
 		{
-			string text = Text.Substring(charFrom, charTo - charFrom);
-			int charsFitted;
-			int linesFilled;
-			e.Graphics.MeasureString(text, Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out charsFitted, out linesFilled);
-			e.Graphics.DrawString(text.Substring(0, charsFitted), Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
-			return charFrom + charsFitted;
+			// Each row is drawn on its own, so the index returned is where the drawing stopped, and in
+			// points: on a printer's Graphics under Mono, text drawn in the page's Display unit lands
+			// further down than the margin bounds, which are in hundredths of an inch.
+			string text = Text;
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			float top = e.MarginBounds.Top * 0.72f;
+			float bottom = e.MarginBounds.Bottom * 0.72f;
+			float lineHeight = Font.GetHeight(e.Graphics);
+			for (float y = top; charFrom < charTo && y + lineHeight <= bottom; y += lineHeight)
+			{
+				int lineEnd = text.IndexOf('\n', charFrom, charTo - charFrom);
+				string line = text.Substring(charFrom, (lineEnd < 0 ? charTo : lineEnd) - charFrom);
+				int charsFitted;
+				int linesFilled;
+				// As much of the line as fits in one row: the bounds are as high as the line measured unwrapped.
+				SizeF row = new SizeF(e.MarginBounds.Width * 0.72f, e.Graphics.MeasureString(line, Font, PointF.Empty, StringFormat.GenericTypographic).Height);
+				e.Graphics.MeasureString(line, Font, row, StringFormat.GenericTypographic, out charsFitted, out linesFilled);
+				if (charsFitted == 0 && line.Length > 0)
+					charsFitted = 1;
+				e.Graphics.DrawString(line.Substring(0, charsFitted), Font, Brushes.Black, e.MarginBounds.Left * 0.72f, y, StringFormat.GenericTypographic);
+				charFrom += charsFitted;
+				// A line that fitted whole ends its row, and its line break is passed over.
+				if (charsFitted == line.Length && lineEnd >= 0)
+					charFrom++;
+			}
+			return charFrom;
 		}
 	}
 }

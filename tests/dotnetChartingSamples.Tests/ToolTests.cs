@@ -1,7 +1,10 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using dotnetCHARTING.WinForms;
 using dotnetChartingSamples;
@@ -29,27 +32,35 @@ public class ToolTests
 		}
 	}
 
+	static string Run(string program, string arguments)
+	{
+		Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+		string output = process.StandardOutput.ReadToEnd();
+		process.WaitForExit();
+		return output;
+	}
+
 	[Fact]
-	public void PrintingLongCodeGivesSeveralPagesToTheEndOfTheText()
+	public void PrintingLongCodeGivesEveryLineOnSeveralPages()
 	{
 		using (FormTest form = Ui.Open())
 		{
 			RichTextBox code = Ui.Get<RichTextBox>(form, "richTextBoxCode");
-			code.Text = string.Concat(Enumerable.Repeat(File.ReadAllText("CSharp/Charts/Bar/TwoCharts.cs"), 20));
-			// Mono's PrintDocument.Print needs an installed printer, so the document's events are
-			// raised as Print raises them, on blank letter pages.
-			PrintDocument document = Ui.Get<PrintDocument>(form, "printDocument1");
-			PrintPageEventArgs page;
-			int pages = 0;
-			Ui.Call(document, "OnBeginPrint", new PrintEventArgs());
-			do
+			code.Text = string.Concat(Enumerable.Range(1, 150).Select(i => "// printed line " + i + "\n")) + "// LAST LINE";
+			// The default printer is the CUPS-PDF printer, which writes each job to $HOME/PDF.
+			DirectoryInfo folder = Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+			DateTime start = DateTime.Now.AddSeconds(-1);
+			Ui.Get<PrintDocument>(form, "printDocument1").Print();
+			FileInfo pdf = null;
+			for (int wait = 0; wait < 60 && pdf == null; wait++)
 			{
-				page = new PrintPageEventArgs(Graphics.FromImage(new Bitmap(850, 1100)), new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
-				Ui.Call(document, "OnPrintPage", page);
-				pages++;
-			} while (page.HasMorePages && pages < 100);
-			Assert.InRange(pages, 2, 99);
-			Assert.Equal(code.TextLength, Ui.Get<int>(form, "checkPrint"));
+				Thread.Sleep(1000);
+				pdf = folder.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTime >= start && Run("pdfinfo", "\"" + f.FullName + "\"").Contains("Pages:"));
+			}
+			Assert.NotNull(pdf);
+			Assert.InRange(int.Parse(Run("pdfinfo", "\"" + pdf.FullName + "\"").Split('\n').Single(l => l.StartsWith("Pages:")).Substring(6)), 2, 10);
+			string[] printed = Run("pdftotext", "\"" + pdf.FullName + "\" -").Split('\n', '\f').Select(l => l.Trim()).Where(l => l != "").ToArray();
+			Assert.Equal(code.Lines, printed);
 		}
 	}
 
