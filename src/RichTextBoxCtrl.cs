@@ -24,21 +24,21 @@ namespace dotnetChartingSamples
 			// further down than the margin bounds, which are in hundredths of an inch.
 			string text = Text;
 			e.Graphics.PageUnit = GraphicsUnit.Point;
-			float top = e.MarginBounds.Top * 0.72f;
-			float bottom = e.MarginBounds.Bottom * 0.72f;
+			// The margin bounds in points.
+			RectangleF margin = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
 			float lineHeight = Font.GetHeight(e.Graphics);
-			for (float y = top; charFrom < charTo && y + lineHeight <= bottom; y += lineHeight)
+			for (float y = margin.Top; charFrom < charTo && y + lineHeight <= margin.Bottom; y += lineHeight)
 			{
 				int lineEnd = text.IndexOf('\n', charFrom, charTo - charFrom);
 				string line = text.Substring(charFrom, (lineEnd < 0 ? charTo : lineEnd) - charFrom);
 				int charsFitted;
 				int linesFilled;
 				// As much of the line as fits in one row: the bounds are as high as the line measured unwrapped.
-				SizeF row = new SizeF(e.MarginBounds.Width * 0.72f, e.Graphics.MeasureString(line, Font, PointF.Empty, StringFormat.GenericTypographic).Height);
+				SizeF row = new SizeF(margin.Width, e.Graphics.MeasureString(line, Font, PointF.Empty, StringFormat.GenericTypographic).Height);
 				e.Graphics.MeasureString(line, Font, row, StringFormat.GenericTypographic, out charsFitted, out linesFilled);
 				if (charsFitted == 0 && line.Length > 0)
 					charsFitted = 1;
-				e.Graphics.DrawString(line.Substring(0, charsFitted), Font, Brushes.Black, e.MarginBounds.Left * 0.72f, y, StringFormat.GenericTypographic);
+				e.Graphics.DrawString(line.Substring(0, charsFitted), Font, Brushes.Black, margin.Left, y, StringFormat.GenericTypographic);
 				charFrom += charsFitted;
 				// A line that fitted whole ends its row, and its line break is passed over.
 				if (charsFitted == line.Length && lineEnd >= 0)
