@@ -1047,15 +1047,15 @@ namespace dotnetChartingSamples
 				if(_numberOfChartObjectsInPanel >= 1 )
 					AddChartToPanel(ref _ObjChart1,0,0);
 				if(_numberOfChartObjectsInPanel >= 2 )
-					AddChartToPanel(ref _ObjChart2,0,_ObjChart2.Height + 30);
+					AddChartToPanel(ref _ObjChart2,0,_ObjChart1.Height + 30);
 				if(_numberOfChartObjectsInPanel >= 3 )
-					AddChartToPanel(ref _ObjChart3,0,_ObjChart2.Height + _ObjChart3.Height + 60);
+					AddChartToPanel(ref _ObjChart3,0,_ObjChart1.Height + _ObjChart2.Height + 60);
 				if(_numberOfChartObjectsInPanel >= 4 )
-					AddChartToPanel(ref _ObjChart4,0,_ObjChart2.Height + _ObjChart3.Height + _ObjChart4.Height + 90);
+					AddChartToPanel(ref _ObjChart4,0,_ObjChart1.Height + _ObjChart2.Height + _ObjChart3.Height + 90);
 				if(_numberOfChartObjectsInPanel >= 5 )
-					AddChartToPanel(ref _ObjChart5,0,_ObjChart2.Height + _ObjChart3.Height + _ObjChart4.Height + _ObjChart5.Height + 120);
+					AddChartToPanel(ref _ObjChart5,0,_ObjChart1.Height + _ObjChart2.Height + _ObjChart3.Height + _ObjChart4.Height + 120);
 				if(_numberOfChartObjectsInPanel >= 6 )
-					AddChartToPanel(ref _ObjChart6,0,_ObjChart2.Height + _ObjChart3.Height + _ObjChart4.Height + _ObjChart5.Height + _ObjChart6.Height + 150);
+					AddChartToPanel(ref _ObjChart6,0,_ObjChart1.Height + _ObjChart2.Height + _ObjChart3.Height + _ObjChart4.Height + _ObjChart5.Height + 150);
 				panelImage.Invalidate();
 				panelImage.Refresh();
 			}

@@ -47,6 +47,14 @@ public class BrowserTests
 			Assert.Equal(new[] { "Income", "Costs" }, charts.Select(c => c.Title));
 			Assert.Equal(new double[] { 35, 20, 45 }, charts[1].Values);
 			Assert.True(charts[1].Top >= charts[0].Bottom);
+
+			// A chart below a shorter one starts under it, not under its own height.
+			RichTextBox code = Ui.Get<RichTextBox>(form, "richTextBoxCode");
+			code.Text = code.Text.Replace("chart1.Title = \"Income\";", "chart1.Title = \"Income\"; chart1.Height = 120;");
+			Ui.Call(form, "button1_Click", null, null);
+			charts = Ui.Charts(form);
+			Assert.Equal(new[] { 120, 250 }, charts.Select(c => c.Height));
+			Assert.Equal(charts[0].Bottom + 30, charts[1].Top);
 			Assert.Empty(Ui.Messages);
 		}
 	}
