@@ -1115,9 +1115,8 @@ namespace dotnetChartingSamples
 				parametros,
 				_contentCurrentCodeFile);
 
-			// Errors also holds warnings, so a count above zero can come from warnings alone. In
-			// that case the message shown is empty and no chart is created.
-			if (resultado.Errors.Count != 0)
+			// Errors also holds warnings, so only real errors stop the chart from being created.
+			if (resultado.Errors.HasErrors)
 			{
 				System.CodeDom.Compiler.CompilerErrorCollection errores =
 					resultado.Errors;				

@@ -309,7 +309,7 @@ namespace dotnetChartingSamples
 
 			System.CodeDom.Compiler.CompilerResults result;
 			result = CCompiler.CompileAssemblyFromSource(compilePar, _contentCurrentCodeFile);
-			if (result.Errors.Count != 0)
+			if (result.Errors.HasErrors)
 			{
 				System.CodeDom.Compiler.CompilerErrorCollection ceeColl = result.Errors;
 				string tmpEerrorDescription="";

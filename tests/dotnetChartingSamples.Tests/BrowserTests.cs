@@ -88,6 +88,12 @@ public class BrowserTests
 			Ui.Call(form, "button1_Click", null, null);
 			Assert.Equal(new double[] { 7, 30, 18, 25 }, Assert.Single(Ui.Charts(form)).Values);
 
+			// A warning alone does not stop the chart.
+			code.Text = code.Text.Replace("chart.Title", "int unused; chart.Title");
+			Ui.Call(form, "button1_Click", null, null);
+			Assert.Equal(new double[] { 7, 30, 18, 25 }, Assert.Single(Ui.Charts(form)).Values);
+			Assert.Empty(Ui.Messages);
+
 			code.Text = code.Text.Replace("7, 30", "seven, 30");
 			Ui.Call(form, "button1_Click", null, null);
 			Assert.Contains("seven", Assert.Single(Ui.Messages));
