@@ -139,8 +139,8 @@ namespace dotnetChartingSamples
 		}
 		/// <summary>
 		/// Depth-first walk. A node with a FileName is tested, and its children are always visited
-		/// afterwards. Only read failures and image differences go to the result list. A compile
-		/// failure skips the comparison.
+		/// afterwards. Read and compile failures and image differences go to the result list. A
+		/// compile failure skips the comparison.
 		/// </summary>
 		private void ShowRecursive(SampleTreeNode treeNode)
 		{			
@@ -175,6 +175,12 @@ namespace dotnetChartingSamples
 							_richTextBoxDiffereceList.Text+="\n================================================================";
 						}
 
+					}
+					else
+					{
+						this._richTextBoxDiffereceList.Text+="\n-----------------------------"  + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
+						this._richTextBoxDiffereceList.Text+=_errorCompileFile;
+						_richTextBoxDiffereceList.Text+="\n================================================================";
 					}
 
 				}
@@ -337,6 +343,7 @@ namespace dotnetChartingSamples
 				if(ZedobjVar==null)
 				{
 					MessageBox.Show("Can not create instance form " + strObjName);
+					this._errorCompileFile="Can not create instance form " + strObjName;
 					return;
 				}
 			}

@@ -115,7 +115,7 @@ public class ToolTests
 	}
 
 	[Fact]
-	public void XMLTestRoundTripsEverySampleAndListsReadErrors()
+	public void XMLTestRoundTripsEverySampleAndListsReadAndCompileErrors()
 	{
 		using (FormTest form = Ui.Open())
 		{
@@ -130,8 +130,13 @@ public class ToolTests
 
 				TreeNode bar = Ui.Get<SampleTree>(form, "sampleTree2").Nodes[0].Nodes[0];
 				bar.Nodes.Add(new SampleTreeNode("Missing") { FileName = "Missing", Path = "Charts/Bar/" });
+				// A file whose class is named otherwise is listed, not compared with the last chart.
+				File.Copy("CSharp/Charts/Bar/SimpleBar.cs", "CSharp/Charts/Bar/Renamed.cs", true);
+				bar.Nodes.Add(new SampleTreeNode("Renamed") { FileName = "Renamed", Path = "Charts/Bar/" });
 				Ui.Call(test, "startXMLTest_Click", null, null);
+				File.Delete("CSharp/Charts/Bar/Renamed.cs");
 				Assert.Contains("Charts/Bar/Missing.cs", result.Text);
+				Assert.Contains("Charts/Bar/Renamed.cs ------------------\nCan not create instance form dotnetChartingSamples.Renamed", result.Text);
 				Assert.DoesNotContain("serailization", result.Text);
 			}
 		}
