@@ -237,6 +237,11 @@ namespace dotnetChartingSamples
 			this._labelAfter.Text="(After)" + signatureAfter;
 			this._labelAfter.Refresh();
 			areBitmapsSame(imageBefore,imageBefore);
+			// The previous sample's previews are released before they are replaced.
+			if(this._pictureBoxAfter.Image!=null)
+				this._pictureBoxAfter.Image.Dispose();
+			if(this._pictureBoxBefore.Image!=null)
+				this._pictureBoxBefore.Image.Dispose();
 			this._pictureBoxAfter.Image=imageAfter;
 			this._pictureBoxAfter.Refresh();
 			this._pictureBoxBefore.Image=imageBefore;
@@ -295,6 +300,7 @@ namespace dotnetChartingSamples
 		{
 			if(_contentCurrentCodeFile==null || _contentCurrentCodeFile.Length<1)			
 			{
+				this._errorCompileFile="The code file is empty.";
 				return;
 			}
 
@@ -690,9 +696,8 @@ namespace dotnetChartingSamples
 			_pictureBoxAfter.Image=null;
 			_pictureBoxBefore.Image=null;
 
-			// int.Parse throws on an empty or non-numeric delay, before any state is touched
-			// beyond the cleared boxes.
-			_delay=int.Parse(this.textBoxDelay.Text);
+			// An empty or non-numeric delay counts as no delay.
+			int.TryParse(this.textBoxDelay.Text, out _delay);
 			_progressBar1.Visible=true;
 
 			SetProgressBar();
