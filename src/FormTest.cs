@@ -781,18 +781,17 @@ namespace dotnetChartingSamples
 				fsr.Close();
 				if(myOutPut == CodeOutPut.RICH_TEXT_BOX)
 				{
-					// ASCII decoding turns every byte above 127 into '?', so non-ASCII characters
-					// in a sample do not survive into the text box or the compiled source.
-					richTextBoxCode.Text = Encoding.ASCII.GetString(b1);
-					_contentCurrentCodeFile= Encoding.ASCII.GetString(b1);
+					// The file is read as UTF-8, without a leading byte order mark.
+					richTextBoxCode.Text = Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
+					_contentCurrentCodeFile= Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
 					richTextBoxCode.Invalidate();
 				}
 				else
 				{
 					// _contentCurrentCodeFile is the text that CompileFile compiles and that the
 					// clipboard copy uses, so every successful read updates it.
-					_contentCurrentCodeFile= Encoding.ASCII.GetString(b1);
-					return Encoding.ASCII.GetString(b1);
+					_contentCurrentCodeFile= Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
+					return Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
 				}
 			}
 			else
@@ -998,14 +997,13 @@ namespace dotnetChartingSamples
 		{
             textBoxDescription.Text = ((SampleTreeNode)e.Node).Description;
             _currentCodeFileName = ((SampleTreeNode)e.Node).FileName;
-			// FullPath joins node texts with the tree's PathSeparator. Every occurrence of the
-			// file name is removed from it. For example, "Bar\Basic\Sample1" with FileName
-			// "Sample1" becomes "Bar\Basic\", and ReadCodeFile then opens
-			// "CSharp/Bar\Basic\Sample1.cs".
+			// FullPath joins node texts with the tree's PathSeparator. The file name is removed
+			// from its end. For example, "Bar\Basic\Sample1" with FileName "Sample1" becomes
+			// "Bar\Basic\", and ReadCodeFile then opens "CSharp/Bar\Basic\Sample1.cs".
 			_pathCodeFile = ((SampleTreeNode)e.Node).FullPath;
 			if (_currentCodeFileName != null && _currentCodeFileName.Length >0 )
-				if (_pathCodeFile != null) 
-					_pathCodeFile =  _pathCodeFile.Replace(_currentCodeFileName,"");
+				if (_pathCodeFile != null && _pathCodeFile.EndsWith(_currentCodeFileName)) 
+					_pathCodeFile =  _pathCodeFile.Substring(0, _pathCodeFile.Length - _currentCodeFileName.Length);
 			// When the path ends in a separator, GetFileName returns an empty string and the
 			// second strip below does nothing.
 			_myFileName =  System.IO.Path.GetFileName(_pathCodeFile);
@@ -1013,7 +1011,7 @@ namespace dotnetChartingSamples
 				if (_pathCodeFile != null) 
 					if (_myFileName != null && _myFileName.Length>0) 
 						if (_myFileName != _currentCodeFileName) 
-							_pathCodeFile =  _pathCodeFile.Replace(_myFileName,"");
+							_pathCodeFile =  _pathCodeFile.Substring(0, _pathCodeFile.Length - _myFileName.Length);
             // This is read before ReadCodeFile and AddImages, because both check it when VB.NET is
             // the current language.
             _IsVBNET = ((SampleTreeNode)e.Node).IsVBNET;
@@ -1269,6 +1267,7 @@ namespace dotnetChartingSamples
                 if (myChart != null && myChart.ErrorMessage != null && myChart.ErrorMessage.Length > 0)
                 {
                     MessageBox.Show(myChart.ErrorMessage);
+                    return;
                 }
 			}
             catch

@@ -527,8 +527,8 @@ namespace dotnetChartingSamples
 				Record= new byte[fileStream.Length];				
 				fileStream.Read(Record, 0, (int)fileStream.Length);
 				fileStream.Close();
-				// ASCII decoding turns every byte above 127 into '?'.
-				_contentCurrentCodeFile= System.Text.Encoding.ASCII.GetString(Record);
+				// The file is read as UTF-8, without a leading byte order mark.
+				_contentCurrentCodeFile= System.Text.Encoding.UTF8.GetString(Record).TrimStart('\uFEFF');
 			}
 			return "";
 		}
