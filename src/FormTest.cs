@@ -779,19 +779,20 @@ namespace dotnetChartingSamples
 				Byte[] b1 = new Byte[fsr.Length];
 				fsr.Read(b1, 0, (int) fsr.Length);
 				fsr.Close();
+				// The file is read as UTF-8, without a leading byte order mark.
+				string codeText = Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
 				if(myOutPut == CodeOutPut.RICH_TEXT_BOX)
 				{
-					// The file is read as UTF-8, without a leading byte order mark.
-					richTextBoxCode.Text = Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
-					_contentCurrentCodeFile= Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
+					richTextBoxCode.Text = codeText;
+					_contentCurrentCodeFile= codeText;
 					richTextBoxCode.Invalidate();
 				}
 				else
 				{
 					// _contentCurrentCodeFile is the text that CompileFile compiles and that the
 					// clipboard copy uses, so every successful read updates it.
-					_contentCurrentCodeFile= Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
-					return Encoding.UTF8.GetString(b1).TrimStart('\uFEFF');
+					_contentCurrentCodeFile= codeText;
+					return codeText;
 				}
 			}
 			else

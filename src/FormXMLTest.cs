@@ -348,8 +348,8 @@ namespace dotnetChartingSamples
 
 				if(ZedobjVar==null)
 				{
-					MessageBox.Show("Can not create instance form " + strObjName);
 					this._errorCompileFile="Can not create instance form " + strObjName;
+					MessageBox.Show(this._errorCompileFile);
 					return;
 				}
 			}
