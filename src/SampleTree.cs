@@ -87,10 +87,10 @@ namespace dotnetChartingSamples
                 return;
             }
                 
-            TreeNodeCollection newNode = AddNodeToTree(node, parentnode);
+            TreeNodeCollection newNodes = AddNodeToTree(node, parentnode);
             foreach (XmlNode childNode in node.ChildNodes)
             {
-                FillTree(childNode, newNode);
+                FillTree(childNode, newNodes);
             }
         }
 
@@ -155,7 +155,7 @@ namespace dotnetChartingSamples
 								{
 									// Text comes from the first attribute, so Name must be listed
 									// first.
-									myTreeNode = new SampleTreeNode((string)myNamedMap.Item(0).Value);
+									myTreeNode = new SampleTreeNode(myNamedMap.Item(0).Value);
 								}
 								else
 								{
@@ -165,13 +165,13 @@ namespace dotnetChartingSamples
 								myAttrNode = (XmlAttribute) myNamedMap.GetNamedItem("Description");
 								if(myAttrNode != null)
 								{
-									myTreeNode.Description = (string)myAttrNode.Value;
+									myTreeNode.Description = myAttrNode.Value;
 								}	
 
 								// Needs a grandparent element. Any exception here shows a message
 								// and returns the node as built so far.
-								XmlNamedNodeMap rootNode = node.ParentNode.ParentNode.Attributes;
-								XmlNamedNodeMap parentNode = node.ParentNode.Attributes;
+								XmlNamedNodeMap rootAttributes = node.ParentNode.ParentNode.Attributes;
+								XmlNamedNodeMap parentAttributes = node.ParentNode.Attributes;
 							
 								myAttrNode = (XmlAttribute) myNamedMap.GetNamedItem("FileName");
 								if(myAttrNode == null)
@@ -179,30 +179,30 @@ namespace dotnetChartingSamples
 									myAttrNode = (XmlAttribute) myNamedMap.GetNamedItem("Name");
 								}
 
-								if(rootNode.Count > 0 && myAttrNode != null)
+								if(rootAttributes.Count > 0 && myAttrNode != null)
 								{
-									myTreeNode.FileName = (string)myAttrNode.Value;
+									myTreeNode.FileName = myAttrNode.Value;
 									// Root "Classic" gives "Classic/". Root "Demo" with parent
 									// "Bar" gives "Demo/Bar/".
-									if(rootNode.Item(0).Value.ToLower()== "classic")
+									if(rootAttributes.Item(0).Value.ToLower()== "classic")
 									{
-										myTreeNode.Path = rootNode.Item(0).Value + "/";
+										myTreeNode.Path = rootAttributes.Item(0).Value + "/";
 									}
 									else
 									{
-										myTreeNode.Path = rootNode.Item(0).Value + "/" + parentNode.Item(0).Value + "/";
+										myTreeNode.Path = rootAttributes.Item(0).Value + "/" + parentAttributes.Item(0).Value + "/";
 									}
 									
 									
 									myAttrNode = (XmlAttribute) myNamedMap.GetNamedItem("VBNET");
 									if(myAttrNode != null)
 									{
-										string visualState = myAttrNode.Value.ToString();
-										if(visualState != null)
+										string vbnetValue = myAttrNode.Value;
+										if(vbnetValue != null)
 										{
-											visualState = visualState.ToLower();
+											vbnetValue = vbnetValue.ToLower();
 											// Only "false", in any case, clears the flag.
-											if(visualState == "false")
+											if(vbnetValue == "false")
 											{
 												myTreeNode.IsVBNET = false;
 											}
@@ -240,7 +240,7 @@ namespace dotnetChartingSamples
 							}
 							else
 							{
-								myTreeNode = new SampleTreeNode((string)myNamedMap.Item(0).Value);
+								myTreeNode = new SampleTreeNode(myNamedMap.Item(0).Value);
 								myTreeNode.ImageIndex = 0;
 								myTreeNode.SelectedImageIndex = 1;
 							}
