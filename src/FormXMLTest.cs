@@ -25,7 +25,7 @@ namespace dotnetChartingSamples
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.RichTextBox _richTextBoxDiffereceList;
+		private System.Windows.Forms.RichTextBox _richTextBoxDifferenceList;
 		private System.Windows.Forms.ProgressBar _progressBar1;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.RichTextBox _richTextBoxProgress;
@@ -90,10 +90,6 @@ namespace dotnetChartingSamples
 		{
 			try
 			{
-				System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
-				assembly.GetManifestResourceNames();
-
-			
 				//SampleTree
 				this._sampleTree = new SampleTree();
 				this._sampleTree.BackColor = System.Drawing.Color.FromArgb(228, 240, 252);
@@ -170,25 +166,25 @@ namespace dotnetChartingSamples
 						if(IsDifferent())
 						{
 							_counterDiffFile++;
-							this._richTextBoxDiffereceList.Text+="\n----------------------------- " + _counterDiffFile + ") " + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
-							this._richTextBoxDiffereceList.Text+=" Check the XML serailization, the image is different";
-							_richTextBoxDiffereceList.Text+="\n================================================================";
+							this._richTextBoxDifferenceList.Text+="\n----------------------------- " + _counterDiffFile + ") " + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
+							this._richTextBoxDifferenceList.Text+=" Check the XML serailization, the image is different";
+							_richTextBoxDifferenceList.Text+="\n================================================================";
 						}
 
 					}
 					else
 					{
-						this._richTextBoxDiffereceList.Text+="\n-----------------------------"  + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
-						this._richTextBoxDiffereceList.Text+=_errorCompileFile;
-						_richTextBoxDiffereceList.Text+="\n================================================================";
+						this._richTextBoxDifferenceList.Text+="\n-----------------------------"  + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
+						this._richTextBoxDifferenceList.Text+=_errorCompileFile;
+						_richTextBoxDifferenceList.Text+="\n================================================================";
 					}
 
 				}
 				else
 				{
-					this._richTextBoxDiffereceList.Text+="\n-----------------------------"  + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
-					this._richTextBoxDiffereceList.Text+=_errorReadFile;
-					_richTextBoxDiffereceList.Text+="\n================================================================";
+					this._richTextBoxDifferenceList.Text+="\n-----------------------------"  + treeNode.Path + treeNode.FileName +  ".cs ------------------\n";
+					this._richTextBoxDifferenceList.Text+=_errorReadFile;
+					_richTextBoxDifferenceList.Text+="\n================================================================";
 				}
 				this._progressBar1.PerformStep();
 			}
@@ -256,7 +252,6 @@ namespace dotnetChartingSamples
 		{
 			System.Security.Cryptography.HashAlgorithm h = new System.Security.Cryptography.SHA1CryptoServiceProvider();
 			byte[] hashValue = new byte[h.HashSize];
-			MemoryStream ms = new System.IO.MemoryStream();
 			System.IO.File.Delete("test");
 			chartImage.Save("test");
 			FileStream fileStream=null;
@@ -268,7 +263,6 @@ namespace dotnetChartingSamples
 			catch(System.Exception e){MessageBox.Show(e.Message);}
 			finally 
 			{
-				if (ms != null) {ms.Close();}
 				if (fileStream != null)	{
 					try {
 						fileStream.Close();
@@ -279,10 +273,7 @@ namespace dotnetChartingSamples
 		
 			// A 20-byte SHA-1 hash becomes a 28-character Base64 string, which is what the labels
 			// show.
-			string tmpspinature=System.Convert.ToBase64String(hashValue);
-				
-				
-			return tmpspinature;
+			return System.Convert.ToBase64String(hashValue);
 
 		}
 
@@ -304,10 +295,8 @@ namespace dotnetChartingSamples
 				return;
 			}
 
-			Microsoft.CSharp.CSharpCodeProvider cCompiler = null;
-			System.CodeDom.Compiler.ICodeCompiler CCompiler = null;
-			cCompiler = new Microsoft.CSharp.CSharpCodeProvider();
-			CCompiler = cCompiler.CreateCompiler();
+			Microsoft.CSharp.CSharpCodeProvider codeProvider = new Microsoft.CSharp.CSharpCodeProvider();
+			System.CodeDom.Compiler.ICodeCompiler compiler = codeProvider.CreateCompiler();
 			System.CodeDom.Compiler.CompilerParameters compilePar = new System.CodeDom.Compiler.CompilerParameters();
 
 			compilePar.GenerateExecutable = false;
@@ -319,41 +308,38 @@ namespace dotnetChartingSamples
 			compilePar.ReferencedAssemblies.Add("dotnetCHARTING.WinForms.dll");
 			compilePar.ReferencedAssemblies.Add("System.Windows.Forms.dll");
 
-			System.CodeDom.Compiler.CompilerResults result;
-			result = CCompiler.CompileAssemblyFromSource(compilePar, _contentCurrentCodeFile);
+			System.CodeDom.Compiler.CompilerResults result = compiler.CompileAssemblyFromSource(compilePar, _contentCurrentCodeFile);
 			if (result.Errors.HasErrors)
 			{
 				System.CodeDom.Compiler.CompilerErrorCollection ceeColl = result.Errors;
-				string tmpEerrorDescription="";
+				string errorDescription="";
 				foreach(System.CodeDom.Compiler.CompilerError ce in ceeColl)
 				{
 					// Warnings are left out, so only real errors go into the message.
 					if(ce.IsWarning==false)	
-						tmpEerrorDescription=tmpEerrorDescription + ce.ErrorText + ": Line " + ce.Line;
+						errorDescription=errorDescription + ce.ErrorText + ": Line " + ce.Line;
 				}
-				this._errorCompileFile=tmpEerrorDescription;
+				this._errorCompileFile=errorDescription;
 				return;
 			}
 
-			string strObjName;  
-			strObjName = _currentCodeFileName;
-			object ZedobjVar;
+			string strObjName = _currentCodeFileName;
 			// The class name must match the file name, matched without regard to case. The bare
 			// name is tried first, then the name with the dotnetChartingSamples namespace.
-			ZedobjVar = result.CompiledAssembly.CreateInstance(strObjName, true);
-			if (ZedobjVar == null)
+			object classInstance = result.CompiledAssembly.CreateInstance(strObjName, true);
+			if (classInstance == null)
 			{				
 				strObjName="dotnetChartingSamples." + strObjName;
-				ZedobjVar = result.CompiledAssembly.CreateInstance(strObjName, true);
+				classInstance = result.CompiledAssembly.CreateInstance(strObjName, true);
 
-				if(ZedobjVar==null)
+				if(classInstance==null)
 				{
 					this._errorCompileFile="Can not create instance form " + strObjName;
 					MessageBox.Show(this._errorCompileFile);
 					return;
 				}
 			}
-			System.Type type = ZedobjVar.GetType();  
+			System.Type type = classInstance.GetType();  
 			if (type == null) 
 			{
 				this._errorCompileFile= "Failed to load " + strObjName ;
@@ -369,9 +355,9 @@ namespace dotnetChartingSamples
 				this._errorCompileFile= "You should have CreateChart method in " + _currentCodeFileName  + " class.";
 				return;
 			}
-			System.Reflection.ParameterInfo[] ZParam = methodInfoCreateChart.GetParameters();
+			System.Reflection.ParameterInfo[] createChartParameters = methodInfoCreateChart.GetParameters();
 
-			if(ZParam ==null)
+			if(createChartParameters ==null)
 			{
 				this._errorCompileFile= "You should have CreateChart method in " + _currentCodeFileName  + " class with al least one Chart parameter.";
 				return;
@@ -389,7 +375,7 @@ namespace dotnetChartingSamples
 			// A CreateChart with 2 to 6 parameters gets that many fresh charts. Any other count,
 			// including 0 or more than 6, is passed chart 1 alone. A mismatched call then fails
 			// inside the try below.
-			if(ZParam.Length==2)
+			if(createChartParameters.Length==2)
 			{
 				if(_ObjChart2!=null)
 					_ObjChart2.Dispose();
@@ -399,7 +385,7 @@ namespace dotnetChartingSamples
 
 			}
 			else
-				if(ZParam.Length==3)
+				if(createChartParameters.Length==3)
 			{
 				if(_ObjChart2!=null)
 					_ObjChart2.Dispose();
@@ -411,7 +397,7 @@ namespace dotnetChartingSamples
 				_numberOfChartObjectsInPanel=3;
 			}
 			else
-				if(ZParam.Length==4)
+				if(createChartParameters.Length==4)
 			{
 				if(_ObjChart2!=null)
 					_ObjChart2.Dispose();
@@ -426,7 +412,7 @@ namespace dotnetChartingSamples
 				_numberOfChartObjectsInPanel=4;
 			}
 			else
-				if(ZParam.Length==5)
+				if(createChartParameters.Length==5)
 			{
 				if(_ObjChart2!=null)
 					_ObjChart2.Dispose();
@@ -444,7 +430,7 @@ namespace dotnetChartingSamples
 				_numberOfChartObjectsInPanel=5;
 			}
 			else
-				if(ZParam.Length==6)
+				if(createChartParameters.Length==6)
 			{
 				if(_ObjChart2!=null)
 					_ObjChart2.Dispose();
@@ -466,7 +452,6 @@ namespace dotnetChartingSamples
 			}
 			else
 			{
-				argArray=null;
 				argArray=new object[]{_ObjChart1};
 				_numberOfChartObjectsInPanel=1;
 
@@ -540,7 +525,7 @@ namespace dotnetChartingSamples
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this._richTextBoxDiffereceList = new System.Windows.Forms.RichTextBox();
+			this._richTextBoxDifferenceList = new System.Windows.Forms.RichTextBox();
 			this._progressBar1 = new System.Windows.Forms.ProgressBar();
 			this._startXMLTest = new System.Windows.Forms.Button();
 			this.label1 = new System.Windows.Forms.Label();
@@ -555,13 +540,13 @@ namespace dotnetChartingSamples
 			this.label4 = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
-			// _richTextBoxDiffereceList
+			// _richTextBoxDifferenceList
 			// 
-			this._richTextBoxDiffereceList.Location = new System.Drawing.Point(312, 148);
-			this._richTextBoxDiffereceList.Name = "_richTextBoxDiffereceList";
-			this._richTextBoxDiffereceList.Size = new System.Drawing.Size(628, 148);
-			this._richTextBoxDiffereceList.TabIndex = 0;
-			this._richTextBoxDiffereceList.Text = "";
+			this._richTextBoxDifferenceList.Location = new System.Drawing.Point(312, 148);
+			this._richTextBoxDifferenceList.Name = "_richTextBoxDifferenceList";
+			this._richTextBoxDifferenceList.Size = new System.Drawing.Size(628, 148);
+			this._richTextBoxDifferenceList.TabIndex = 0;
+			this._richTextBoxDifferenceList.Text = "";
 			// 
 			// _progressBar1
 			// 
@@ -678,7 +663,7 @@ namespace dotnetChartingSamples
 																		   this.label1,
 																		   this._startXMLTest,
 																		   this._progressBar1,
-																		   this._richTextBoxDiffereceList});
+																		   this._richTextBoxDifferenceList});
 			this.Name = "FormXMLTest";
 			this.Text = "Testing MML Serialization";
 			this.Load += new System.EventHandler(this.FormXMLTest_Load);
@@ -689,7 +674,7 @@ namespace dotnetChartingSamples
 
 		private void startXMLTest_Click(object sender, System.EventArgs e)
 		{
-			_richTextBoxDiffereceList.Text="";
+			_richTextBoxDifferenceList.Text="";
 			_richTextBoxProgress.Text="";
 			_counterDiffFile=0;
 			_counterFileno=0;

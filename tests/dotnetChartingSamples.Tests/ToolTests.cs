@@ -122,7 +122,7 @@ public class ToolTests
 			Ui.Call(form, "buttonXMLTest_Click", null, null);
 			using (FormXMLTest test = Ui.OpenForm<FormXMLTest>())
 			{
-				RichTextBox result = Ui.Get<RichTextBox>(test, "_richTextBoxDiffereceList");
+				RichTextBox result = Ui.Get<RichTextBox>(test, "_richTextBoxDifferenceList");
 				Ui.Call(test, "startXMLTest_Click", null, null);
 				Assert.Equal("The test is done!", Assert.Single(Ui.Messages));
 				Assert.Equal("", result.Text);
