@@ -12,7 +12,7 @@ namespace dotnetChartingSamples {
 		/// </summary>
 		internal	static		string	DatabasePath	= "Database/";		
 		internal	static		string	ImagePath		= "Images/";		
-		internal	static		int		WidthChar1		= 500;
+		internal	static		int		WidthChart1	= 500;
 		internal	static		int		HeightChart1	= 300;
 
 	}
