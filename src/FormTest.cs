@@ -115,8 +115,6 @@ namespace dotnetChartingSamples
             {
                 printDocument1.BeginPrint += new System.Drawing.Printing.PrintEventHandler(this.printDocument1_BeginPrint);
                 printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
-                System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-                String[] names = myAssembly.GetManifestResourceNames();
 
                 sampleTree2 = new SampleTree();
                 sampleTree2.BackColor = System.Drawing.Color.FromArgb(228, 240, 252);
@@ -165,8 +163,7 @@ namespace dotnetChartingSamples
                 richTextBoxCode.Name = "richTextBoxCode";
                 richTextBoxCode.ReadOnly = false;
                 // The box starts at y = 2, so it is 2 pixels shorter to fit inside panelCode.
-                Size siz = new Size(panelCode.Size.Width, panelCode.Size.Height - 2);
-                richTextBoxCode.Size = siz;
+                richTextBoxCode.Size = new Size(panelCode.Size.Width, panelCode.Size.Height - 2);
                 richTextBoxCode.TabIndex = 2;
                 richTextBoxCode.ScrollBars = RichTextBoxScrollBars.Both;
                 richTextBoxCode.Text = "";
@@ -297,7 +294,7 @@ namespace dotnetChartingSamples
             this.pictureBoxTopLeft.Size = new System.Drawing.Size(123, 52);
             this.pictureBoxTopLeft.TabIndex = 3;
             this.pictureBoxTopLeft.TabStop = false;
-            this.pictureBoxTopLeft.Click += new System.EventHandler(this.pictureBoxToLeft_Click);
+            this.pictureBoxTopLeft.Click += new System.EventHandler(this.pictureBoxTopLeft_Click);
             // 
             // pictureBoxTopRight
             // 
@@ -891,12 +888,11 @@ namespace dotnetChartingSamples
 			linesPerPage = ev.MarginBounds.Height / _printFont.GetHeight(ev.Graphics);
 			string [] stringLines;
 
-			stringLines = new string[richTextBoxCode.Lines.Length];
 			stringLines = richTextBoxCode.Lines;
 			for (int i=0; i<stringLines.Length; i++)
 			{
 				yPos = topMargin + (i*_printFont.GetHeight(ev.Graphics));
-				ev.Graphics.DrawString (stringLines.GetValue(i).ToString (), _printFont, Brushes.Black, leftMargin, yPos, new StringFormat());
+				ev.Graphics.DrawString (stringLines[i], _printFont, Brushes.Black, leftMargin, yPos, new StringFormat());
 			}
 
 			if (line != null)
@@ -976,9 +972,6 @@ namespace dotnetChartingSamples
 		/// </summary>
 		private void pictureBoxCSharpTab_Click(object sender, EventArgs e)
 		{
-			Point myPoint = Cursor.Position;
-			int NodeX = pictureBoxCSharpTab.Location.X;
-			int NodeY = pictureBoxCSharpTab.Location.Y;
 			System.Resources.ResourceManager myManager = new System.Resources.ResourceManager(typeof(FormTest));
 			if (_currentLanguage == LanguageName.VBNET)
 				pictureBoxCSharpTab.BackgroundImage =(Bitmap)myManager.GetObject("pictureBoxVBTab.BackgroundImage");
@@ -1129,8 +1122,7 @@ namespace dotnetChartingSamples
 			}
 			else
 			{
-				string _className="";
-				_className=_currentCodeFileName;
+				string _className=_currentCodeFileName;
 				// The class is looked up by the file name, ignoring case. The namespace-prefixed
 				// name is only tried when the bare name yields nothing.
 				object aClass=resultado.CompiledAssembly.CreateInstance(_className,true);
@@ -1299,7 +1291,7 @@ namespace dotnetChartingSamples
 		{
 		}
 
-		private void pictureBoxToLeft_Click(object sender, EventArgs e)
+		private void pictureBoxTopLeft_Click(object sender, EventArgs e)
 		{
 			System.Diagnostics.Process.Start ("http://www.vendor.example");
 		}
